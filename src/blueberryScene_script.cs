@@ -332,9 +332,7 @@ public class blueberryScene_script : MonoBehaviour
             GameObject.Find("bb" + i.ToString()).transform.localScale = new Vector2(0.35f, 0.3f);
             GameObject.Find("bb" + i.ToString()).GetComponent<tk2dSprite>().SetSprite("strawberry-half"+x);
             x++;
-            // x starts at 1 and becomes 2 after the increment, and 2 <= 2 sends it back to 1, so
-            // every slot gets "strawberry-half1".
-            if(x<=2)
+            if(x>2)
             {
                 x = 1;
             }
