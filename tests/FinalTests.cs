@@ -63,7 +63,9 @@ public class FinalTests : Play
 		Assert.Equal("apple-pie not found", Show("apple-pie"));
 		Assert.Equal("fruit_Item2(Clone) not found", Show("fruit_Item2(Clone)"));
 		Assert.Contains("position=(0.00, -2.20, 0.00)", Show("btn_eatagain"));
+		UnityEngine.GameObject.Find("eating_S").GetComponent<UnityEngine.AudioSource>().Stop();
 		Assert.Equal("", Run("click bg", "wait 0.5"));
+		Assert.Contains("audio=stopped", Show("eating_S"));
 		Assert.Contains("eat again\nLoaded scene Scene9", Run("send Scene9 eat_again", "wait 0.4"));
 		Assert.Contains("Open URL: https://play.google.com/store/apps/details?id=com.example.piegame", Run("send Scene9 rate_us", "wait 0.4"));
 		Assert.Contains("Ad: ShowChartbost\nLoaded scene Scene1", Run("send Scene9 replay", "wait 0.4"));
