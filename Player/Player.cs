@@ -56,9 +56,7 @@ public static class Player
 					break;
 				case "click":
 					GameObject clicked = GameObject.Find(w[1]);
-					Press(clicked, clicked.transform.position);
-					Engine.Release();
-					Engine.Frame();
+					Click(clicked, clicked.transform.position);
 					break;
 				case "drag":
 					GameObject dragged = GameObject.Find(w[1]);
@@ -74,11 +72,9 @@ public static class Player
 					Engine.Frame();
 					break;
 				case "tap":
-					Point(new Vector3(Number(w[1]), Number(w[2])));
-					Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out RaycastHit hit, 100f);
-					Press(hit.collider?.gameObject, new Vector3(Number(w[1]), Number(w[2])));
-					Engine.Release();
-					Engine.Frame();
+					var place = new Vector3(Number(w[1]), Number(w[2]));
+					Physics.Raycast(Camera.main.ScreenPointToRay(Camera.main.WorldToScreenPoint(place)), out RaycastHit hit, 100f);
+					Click(hit.collider?.gameObject, place);
 					break;
 				case "move":
 					Transform moved = GameObject.Find(w[1]).transform;
@@ -117,6 +113,14 @@ public static class Player
 	{
 		Point(place);
 		Engine.PressOn(pressed);
+		Engine.Frame();
+	}
+
+	/// <summary>Pressed for one frame, released the next.</summary>
+	static void Click(GameObject pressed, Vector3 place)
+	{
+		Press(pressed, place);
+		Engine.Release();
 		Engine.Frame();
 	}
 

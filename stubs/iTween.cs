@@ -97,7 +97,7 @@ public class iTween : Behaviour
 		else if (by) to = from + new Vector3(Number("x", 0f), Number("y", 0f), Number("z", 0f));
 		else to = new Vector3(Number("x", from.x), Number("y", from.y), Number("z", from.z));
 		if (kind == "Rotation" && !by) to = new Vector3(from.x + Shorter(from.x, to.x), from.y + Shorter(from.y, to.y), from.z + Shorter(from.z, to.z));
-		float distance = path != null ? Length(path.Length) : Vector3.Distance(from, to);
+		float distance = path != null ? Length() : Vector3.Distance(from, to);
 		duration = args.ContainsKey("speed") ? distance / Number("speed", 1f) : Number("time", 1f);
 	}
 
@@ -110,17 +110,17 @@ public class iTween : Behaviour
 		else transform.localRotation = Quaternion.Euler(value.x, value.y, value.z);
 	}
 
-	private float Length(int nodes)
+	private float Length()
 	{
 		float length = 0f;
-		for (int i = 1; i < nodes; i++) length += Vector3.Distance(path[i - 1], path[i]);
+		for (int i = 1; i < path.Length; i++) length += Vector3.Distance(path[i - 1], path[i]);
 		return length;
 	}
 
 	/// <summary>The point that lies that share of the way along the path.</summary>
 	private Vector3 Along(float share)
 	{
-		float left = Math.Clamp(share, 0f, 1f) * Length(path.Length);
+		float left = Math.Clamp(share, 0f, 1f) * Length();
 		for (int i = 1; i < path.Length; i++)
 		{
 			float step = Vector3.Distance(path[i - 1], path[i]);

@@ -129,12 +129,12 @@ namespace UnityEngine
 		private static void Kill(Object o)
 		{
 			if (o.destroyed) return;
-			o.destroyed = true;
 			if (o is Component c)
 			{
-				c.gameObject.components.Remove(c);
+				Remove(c);
 				return;
 			}
+			o.destroyed = true;
 			var g = (GameObject)o;
 			foreach (Transform child in g.transform.children.ToArray()) Kill(child.gameObject);
 			foreach (Component part in g.components) part.destroyed = true;
