@@ -83,6 +83,7 @@ public static class Player
 				case "key":
 					Input.keyHeld = Enum.Parse<KeyCode>(w[1]);
 					Engine.Frame();
+					Frames(w.Length > 2 ? w[2] : "0");
 					Input.keyHeld = KeyCode.None;
 					break;
 				case "show":
@@ -127,6 +128,7 @@ public static class Player
 	/// <summary>One line: place, scale and turn, then what the object holds.</summary>
 	public static string Show(string name)
 	{
+		if (name == "Cursor") return "Cursor visible=" + Cursor.visible;
 		GameObject o = Engine.Objects.Where(g => g.name == name).OrderBy(g => !g.activeInHierarchy).FirstOrDefault();
 		if (o == null) return name + " not found";
 		Transform t = o.transform;

@@ -210,7 +210,9 @@ public class Drag : MonoBehaviour {
 			
 			if(gameObject.transform.position.x > -1.88f && gameObject.transform.position.x < 2.140000){
 				if(gameObject.transform.position.y > -0.89f && gameObject.transform.position.y < 0.48f){
-					GameObject.Find("mixing_S").GetComponent<AudioSource>().Play();
+					if(GameObject.Find("mixing_S").GetComponent<AudioSource>().isPlaying == false){
+						GameObject.Find("mixing_S").GetComponent<AudioSource>().Play();
+					}
 					
 					GameObject.Find("mixer_full").GetComponent<tk2dSprite>().SetSprite("mixer-half");
 					
@@ -318,5 +320,14 @@ public class Drag : MonoBehaviour {
 		
 		
 		
+	}
+	
+	/// <summary>
+	/// A drop removes Drag, and a finished mix the mixer, before the release, so the cursor hidden
+	/// on press is shown again here.
+	/// </summary>
+	void OnDestroy()
+	{
+		Cursor.visible = true;
 	}
 }

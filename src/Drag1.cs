@@ -76,6 +76,12 @@ public class Drag1 : MonoBehaviour
         if (ActionUpEvent != null) ActionUpEvent.Invoke();
     }
 
+    // The cutter's drop removes this component before the release, so the cursor comes back here.
+    private void OnDestroy()
+    {
+        Cursor.visible = true;
+    }
+
    
     
 }

@@ -37,13 +37,13 @@ public class Drag2 : MonoBehaviour
             // call repeats on every drag frame that meets them.
             if(gameObject.transform.name == "apple_in_bowl")
             {
-                if (gameObject.transform.position.x>-0.9858735f)
+                if (gameObject.transform.position.x<-0.9858735f)
                 {
-                    if(gameObject.transform.position.x<-3.91f)
+                    if(gameObject.transform.position.x>-3.91f)
 
-                        if (gameObject.transform.position.y >1.05f)
+                        if (gameObject.transform.position.y <1.05f)
 
-                            if (gameObject.transform.position.y < 0.9f)
+                            if (gameObject.transform.position.y > 0.9f)
                             {
                                     Debug.Log("In rect");
                                     GameObject.Find("Scene4").GetComponent<Scene4Script>().AppleBowl_Rotation();

@@ -38,9 +38,11 @@ public class Drag3 : MonoBehaviour
             if (ActionMoveEvent != null) ActionMoveEvent.Invoke();
             if(gameObject.transform.name == "apple_bowl")
             {
-                 // The click sound and the hiding of the hint hand run on every drag frame of this
-                 // bowl, not only when it enters the area.
-                 GameObject.Find("Click_S").GetComponent<AudioSource>().Play();
+                 // The hiding of the hint hand runs on every drag frame of this bowl, not only when
+                 // it enters the area; the click sound is not restarted while it plays.
+                 if (GameObject.Find("Click_S").GetComponent<AudioSource>().isPlaying == false) {
+                     GameObject.Find("Click_S").GetComponent<AudioSource>().Play();
+                 }
                 GameObject.Find("Hand_1").GetComponent<tk2dSprite>().SetSprite("Empty_Obj");
                 // Bowl drop area, shared by all five bowls: x in (-3.77, 0.01), y in (-2.01,
                 // 1.41), with exclusive bounds.
@@ -70,7 +72,9 @@ public class Drag3 : MonoBehaviour
             // all five blocks.
             if(gameObject.transform.name == "mango_bowl")
             {
-                 GameObject.Find("Click_S").GetComponent<AudioSource>().Play();
+                 if (GameObject.Find("Click_S").GetComponent<AudioSource>().isPlaying == false) {
+                     GameObject.Find("Click_S").GetComponent<AudioSource>().Play();
+                 }
                 GameObject.Find("Hand_1").GetComponent<tk2dSprite>().SetSprite("Empty_Obj");
                 if (gameObject.transform.position.x>-3.77f)
                 {
@@ -91,7 +95,9 @@ public class Drag3 : MonoBehaviour
             }
             if(gameObject.transform.name == "strawberry_bowl")
             {
-                 GameObject.Find("Click_S").GetComponent<AudioSource>().Play();
+                 if (GameObject.Find("Click_S").GetComponent<AudioSource>().isPlaying == false) {
+                     GameObject.Find("Click_S").GetComponent<AudioSource>().Play();
+                 }
                 GameObject.Find("Hand_1").GetComponent<tk2dSprite>().SetSprite("Empty_Obj");
                 if (gameObject.transform.position.x>-3.77f)
                 {
@@ -112,7 +118,9 @@ public class Drag3 : MonoBehaviour
             }
             if(gameObject.transform.name == "cherrypie_bowl")
             {
-                 GameObject.Find("Click_S").GetComponent<AudioSource>().Play();
+                 if (GameObject.Find("Click_S").GetComponent<AudioSource>().isPlaying == false) {
+                     GameObject.Find("Click_S").GetComponent<AudioSource>().Play();
+                 }
                 GameObject.Find("Hand_1").GetComponent<tk2dSprite>().SetSprite("Empty_Obj");
                 if (gameObject.transform.position.x>-3.77f)
                 {
@@ -133,7 +141,9 @@ public class Drag3 : MonoBehaviour
             }
             if(gameObject.transform.name == "blueberry_bowl")
             {
-                 GameObject.Find("Click_S").GetComponent<AudioSource>().Play();
+                 if (GameObject.Find("Click_S").GetComponent<AudioSource>().isPlaying == false) {
+                     GameObject.Find("Click_S").GetComponent<AudioSource>().Play();
+                 }
                 GameObject.Find("Hand_1").GetComponent<tk2dSprite>().SetSprite("Empty_Obj");
                 if (gameObject.transform.position.x>-3.77f)
                 {
@@ -290,6 +300,12 @@ public class Drag3 : MonoBehaviour
             // Returns the item to the position saved on mouse down, which belongs to the last grab
             // by any Drag2 or Drag3 item.
             gameObject.transform.position = GameManager.Instance.Position;
+        }
+
+        // A drop removes this component before the release, so the cursor comes back here.
+        private void OnDestroy()
+        {
+            Cursor.visible = true;
         }
     
     

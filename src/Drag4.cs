@@ -72,4 +72,9 @@ public class Drag4 : MonoBehaviour {
 		}
 		gameObject.transform.position = GameManager.Instance.Position;
 	}
+
+	// The plate's lock-in removes this component before the release, so the cursor comes back here.
+	void OnDestroy(){
+		Cursor.visible = true;
+	}
 }

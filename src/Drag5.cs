@@ -16,7 +16,7 @@ public class Drag5 : MonoBehaviour {
 	/// wherever it is let go.
 	/// </summary>
 	void OnMouseDown (){
-		offset = gameObject.transform.localPosition- Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x,Input.mousePosition.y,screenPoint.z));
+		offset = gameObject.transform.position- Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x,Input.mousePosition.y,screenPoint.z));
 		Cursor.visible = false;
 		if (ActionDownEvent != null) {
 			ActionDownEvent();

@@ -30,8 +30,9 @@ public class Scene1Script : MonoBehaviour {
 		// assumed equally spaced.
 		bttnDistance = (int)Mathf.Abs(bttn[1].GetComponent<RectTransform>().anchoredPosition.x - bttn[0].GetComponent<RectTransform>().anchoredPosition.x);
 
-		// StartButton counts from 1 and steps of 300 are assumed, so 3 gives x = -600.
-		panel.anchoredPosition = new Vector2 ((StartButton-1) * -300, 0);
+		// StartButton counts from 1 and steps by the spacing, so 3 with buttons 300 apart gives
+		// x = -600.
+		panel.anchoredPosition = new Vector2 ((StartButton-1) * -bttnDistance, 0);
 	}
 	
 	void Update()

@@ -249,12 +249,12 @@ public class Scene2Script : MonoBehaviour
         Debug.Log("Go to the Previous Page ");
         AdsHandler.Instance.ShowIntestitial();
         yield return new WaitForSeconds(1f);
-        // A value of 1 returns to Scene2; any other value goes to Blueberry_Scene.
+        // A value of 1 returns to the pie choice in Scene1; any other value goes to Blueberry_Scene.
         if (GameManager.Instance.Selection_Of_MainMenu == 1)
         {
             Debug.Log("Apple");
             yield return new WaitForSeconds(0.1f);
-            Application.LoadLevel("Scene2");
+            Application.LoadLevel("Scene1");
         }
         else
         {

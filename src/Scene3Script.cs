@@ -421,11 +421,12 @@ public class Scene3Script : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The last cut. It returns the cutter to its starting spot and hands over to Cutter_p instead
-	/// of arming another cut, so the button's ActionUp stays "Cutter_12_Fun".
+	/// The last cut. It turns the cutter button off, as no cut is left to arm, returns the cutter to
+	/// its starting spot and hands over to Cutter_p.
 	/// </summary>
 	IEnumerator Cutter_212_Fun()
 	{
+		GameObject.Find("Cutter_top").GetComponent<tk2dButton>().enabled = false;
 		iTween.Stop(GameObject.Find("Cutter_Bottom"), "Rotation");
 		yield return new WaitForSeconds(0.5f);
 		// This y is almost the same as the one for step 11, so the back barely moves on the last

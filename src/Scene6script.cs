@@ -87,8 +87,7 @@ public class Scene6script : MonoBehaviour {
 	
 	void Update () 
 	{
-		// GetKey is true every frame the key is held, not only once.
-		if (Input.GetKey(KeyCode.Escape))
+		if (Input.GetKeyDown(KeyCode.Escape))
 		{
 			
 			Application.LoadLevel(Application.loadedLevel-1);

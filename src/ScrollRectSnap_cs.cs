@@ -29,8 +29,9 @@ public class ScrollRectSnap_cs : MonoBehaviour {
         // be even.
         bttnDistance = (int)Mathf.Abs(bttn[1].GetComponent<RectTransform>().anchoredPosition.x - bttn[0].GetComponent<RectTransform>().anchoredPosition.x);
         
-        // The start offset uses a fixed 300 per step, so StartButton 3 gives x = -600.
-        panel.anchoredPosition = new Vector2(((StartButton-1)*-300), 0f);
+        // The start offset is one spacing per step, so StartButton 3 with buttons 300 apart gives
+        // x = -600.
+        panel.anchoredPosition = new Vector2(((StartButton-1)*-bttnDistance), 0f);
     }
 
     void Update () {

@@ -622,7 +622,7 @@ public class blueberry_Drag : MonoBehaviour {
 			GameObject.Find("blueberry_text").GetComponent<tk2dSprite>().SetSprite("text");  
 			GameObject.Find("hand_A").GetComponent<tk2dSprite>().SetSprite("hand1");  
 			
-			iTween.ScaleTo(GameObject.Find("hand_AB"),iTween.Hash("scale", new Vector3(0.9f,0.9f,1) , "time", 0.5f, "easetype",iTween.EaseType.easeOutBack, "looptype", iTween.LoopType.loop, "delay", 0.5f));
+			iTween.ScaleTo(GameObject.Find("hand_A"),iTween.Hash("scale", new Vector3(0.9f,0.9f,1) , "time", 0.5f, "easetype",iTween.EaseType.easeOutBack, "looptype", iTween.LoopType.loop, "delay", 0.5f));
 			GameObject.Find("Hand_BB").GetComponent<tk2dSprite>().SetSprite("Empty_Obj");
 			
 			GameObject.Find("AS-Bowl-blueberry").GetComponent<tk2dSprite>().SetSprite("apple-bowl-with-shadow");
@@ -658,5 +658,12 @@ public class blueberry_Drag : MonoBehaviour {
 			GameObject.Find("AS-Bowl-cherryPie").GetComponent<tk2dSprite>().SetSprite("apple-bowl-with-shadow");
 		}
 	} 
+
+	// A drop removes this script, and a finished mix the mixer, before the release, so the
+	// cursor hidden on press is shown again here.
+	void OnDestroy()
+	{
+		Cursor.visible = true;
+	}
 
 }

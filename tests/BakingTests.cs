@@ -13,6 +13,7 @@ public class BakingTests : Play
 		Assert.Contains("sprite=oven-open alpha=1.00 button=closing_oven enabled=False", Show("oven"));
 		Run("drag plate 3 0.8");
 		Assert.Contains("position=(3.01, 0.81, 0.00) scale=(0.20, 0.15, 0.00)", Show("plate"));
+		Assert.Equal("Cursor visible=True", Show("Cursor"));
 		Assert.Contains("button=Oven_on enabled=True", Show("off"));
 		Run("click oven", "wait 1");
 		Assert.Contains("sprite=oven-close1", Show("oven"));

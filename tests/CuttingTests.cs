@@ -10,6 +10,7 @@ public class CuttingTests : Play
 		Assert.Contains("position=(2.97, -0.07, 0.00)", Show("Cutter_top"));
 		Run("drag Cutter_top -1 -1");
 		Assert.Contains("position=(-2.00, -1.33, 0.00)", Show("Cutter_top"));
+		Assert.Equal("Cursor visible=True", Show("Cursor"));
 		Assert.Contains("button=Cutter_1_Fun enabled=True", Show("Cutter_top"));
 		Assert.Contains("position=(0.00, -1.07, 0.00)", Show("Hand_2"));
 		for (int cut = 1; cut <= 12; cut++)

@@ -9,6 +9,7 @@ public class FillingTests : Play
 	{
 		Run("load Scene1", "send Scene1 Main_Menu 3", "wait 0.2", "load scene4", "wait 1.2", "drag cherrypie_bowl -1 0");
 		Assert.Contains("position=(-1.00, 0.50, 0.00)", Show("cherrypie_bowl"));
+		Assert.Equal("Cursor visible=True", Show("Cursor"));
 		Run("wait 1");
 		Assert.Contains("particles=playing", Show("filling_particle"));
 		Run("wait 3");
@@ -38,7 +39,15 @@ public class FillingTests : Play
 	}
 
 	[Fact]
-	public void Drag2FollowsThePointerAndRecordsTheGrab() => FollowsThePointer<Drag2>();
+	public void Drag2FollowsThePointerAndRecordsTheGrab()
+	{
+		FollowsThePointer<Drag2>();
+		// apple_in_bowl let into its box tips the apple bowl in scene4.
+		Run("load scene4");
+		new GameObject("apple_in_bowl").AddComponent<Drag2>().transform.position = new Vector3(2f, 1f);
+		Run("drag apple_in_bowl -2 1", "wait 0.5");
+		Assert.Contains("rotation=50.00", Show("apple_bowl"));
+	}
 
 	[Fact]
 	public void Drag5StaysWhereItIsLetGo() => FollowsThePointer<Drag5>();

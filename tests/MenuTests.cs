@@ -58,14 +58,18 @@ public class MenuTests : Play
 	[Fact]
 	public void EachBackAndEscapeReturnsToTheStepBefore()
 	{
-		foreach (var (scene, controller, before) in new[] { ("Scene5", "Scene5", "scene4"), ("Scene6", "Scene6", "Scene5"), ("Scene7", "Scene7", "Scene6"), ("Scene8", "Scene8", "Scene7"), ("Scene10", "Scene10", "Scene8") })
+		foreach (var (scene, controller, before) in new[] { ("Scene2", "Scene2", "Scene1"), ("Scene5", "Scene5", "scene4"), ("Scene6", "Scene6", "Scene5"), ("Scene7", "Scene7", "Scene6"), ("Scene8", "Scene8", "Scene7"), ("Scene10", "Scene10", "Scene8") })
 		{
 			Run("load " + scene);
 			Assert.Contains("Loaded scene " + before, Run("send " + controller + " Back_Fun", "wait 1.2"));
 		}
 		Run("load Scene6");
 		Assert.Contains("Loaded scene Scene5", Run("key Escape"));
+		// Held, Escape goes back one step only, and the pie stays.
 		Run("load Scene7");
-		Assert.Contains("Loaded scene Scene6", Run("key Escape"));
+		string held = Run("key Escape 0.5");
+		Assert.Contains("Loaded scene Scene6", held);
+		Assert.DoesNotContain("Loaded scene Scene5", held);
+		Assert.DoesNotContain("not found", Show("apple-pie"));
 	}
 }

@@ -45,7 +45,9 @@ public class MixingTests : Play
 	[Fact]
 	public void StrawberryPiePoursAlternateHalvesAndMixesItsOwnLayer()
 	{
-		Run("load Scene1", "send Scene1 Main_Menu 5", "wait 0.2", "drag SS-Bowl-Flour -2 0.5", "wait 6", "drag AS-Bowl-strawberry -2 0.5", "wait 5");
+		Run("load Scene1", "send Scene1 Main_Menu 5", "wait 0.2", "drag SS-Bowl-Flour -2 0.5");
+		Assert.Equal("Cursor visible=True", Show("Cursor"));
+		Run("wait 6", "drag AS-Bowl-strawberry -2 0.5", "wait 5");
 		Assert.Contains("sprite=Empty_Obj", Show("s18"));
 		for (int i = 1; i <= 18; i++) Assert.Contains("sprite=strawberry-half" + (2 - i % 2) + " ", Show("bb" + i));
 		Run("wait 4", "drag SS-Bowl-sugar -2 0.5", "wait 5", "drag SS-Bowl-cinnamon -2 0.5", "wait 5", "drag SS-Bowl-lemon -2 0.5", "wait 5", "drag mixer_full 0 0 4", "wait 1.5");

@@ -1,8 +1,8 @@
 // Stand-in for the Unity engine's player loop, time, input and application (UnityEngine.Time,
 // Input, KeyCode, Cursor, Debug, Application, WaitForSeconds). Engine itself is not Unity API: it
 // is what the Player drives. A frame is 1/60 s: Start for new behaviours, the pointer's OnMouse*
-// messages, Update, the coroutines whose wait is over, then the frame's Destroy calls and a
-// requested scene load.
+// messages, Update, the coroutines whose wait is over, then the frame's Destroy calls (with
+// OnDestroy) and a requested scene load.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -30,7 +30,7 @@ namespace UnityEngine
 		internal static readonly List<Object> destroying = new List<Object>();
 		private static readonly List<Routine> routines = new List<Routine>();
 		private static readonly Dictionary<(Type, string, bool), MethodInfo> methods = new Dictionary<(Type, string, bool), MethodInfo>();
-		private static int frame;
+		internal static int frame;
 		internal static int? loading;
 
 		internal enum Press { None, Down, Held, Up }
@@ -131,13 +131,18 @@ namespace UnityEngine
 			if (o.destroyed) return;
 			if (o is Component c)
 			{
+				if (c is Behaviour b) Call(b, "OnDestroy", null);
 				Remove(c);
 				return;
 			}
 			o.destroyed = true;
 			var g = (GameObject)o;
 			foreach (Transform child in g.transform.children.ToArray()) Kill(child.gameObject);
-			foreach (Component part in g.components) part.destroyed = true;
+			foreach (Component part in g.components.ToArray())
+			{
+				if (part is Behaviour b) Call(b, "OnDestroy", null);
+				part.destroyed = true;
+			}
 			g.transform.SetParent(null);
 			objects.Remove(g);
 		}
@@ -232,13 +237,26 @@ namespace UnityEngine
 	/// <summary>The pointer and the keys, as the Player sets them.</summary>
 	public static class Input
 	{
+		private static KeyCode held;
+		private static int downFrame;
+
 		public static Vector3 mousePosition { get; set; }
 
-		public static KeyCode keyHeld { get; set; }
+		/// <summary>A key set here goes down in the next frame.</summary>
+		public static KeyCode keyHeld
+		{
+			get => held;
+			set
+			{
+				held = value;
+				downFrame = Engine.frame + 1;
+			}
+		}
 
 		public static bool GetMouseButtonDown(int button) => button == 0 && Engine.pointer == Engine.Press.Down;
 
-		public static bool GetKey(KeyCode key) => key != KeyCode.None && key == keyHeld;
+		/// <summary>Only in the frame that the key goes down, not while it is held.</summary>
+		public static bool GetKeyDown(KeyCode key) => key != KeyCode.None && key == held && Engine.frame == downFrame;
 	}
 
 	public static class Cursor
