@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Object = System.Object;
-using Random = System.Random;
 
 /// <summary>
 /// Drags the object with the mouse. The Cutter_top instance also checks its drop area and locks

@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Object = System.Object;
-using Random = System.Random;
 
 /// <summary>
 /// Works like Drag1, but also records the grab position in the shared state.

@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Object = System.Object;
-using Random = System.Random;
 
 /// <summary>
 /// Drags bowls and food pieces. An item that reaches its drop area snaps into place and loses this
