@@ -208,7 +208,7 @@ public class Drag : MonoBehaviour {
 		if(transform.name == "mixer_full"){
 			GameObject.Find("mixer_full").GetComponent<tk2dSprite>().SetSprite("mixer-full");
 			
-			if(gameObject.transform.position.x > -1.88f && gameObject.transform.position.x < 2.140000){
+			if(gameObject.transform.position.x > -1.88f && gameObject.transform.position.x < 2.14f){
 				if(gameObject.transform.position.y > -0.89f && gameObject.transform.position.y < 0.48f){
 					if(GameObject.Find("mixing_S").GetComponent<AudioSource>().isPlaying == false){
 						GameObject.Find("mixing_S").GetComponent<AudioSource>().Play();

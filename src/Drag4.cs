@@ -32,7 +32,7 @@ public class Drag4 : MonoBehaviour {
 		if (ActionMoveEvent != null) {
 			ActionMoveEvent();
 		}
-		if (gameObject.transform.name == "plate" && gameObject.transform.name == "plate")
+		if (gameObject.transform.name == "plate")
 		{
 			// The drop area is x 1.61 to 4.46 and y 0.34 to 1.37. It is checked on every drag
 			// frame, so the plate locks in as soon as it enters the area, with no release needed.

@@ -287,7 +287,7 @@ public class blueberry_Drag : MonoBehaviour {
 			// Outside it, the mixer stays in its full look and nothing fades.
 			if(gameObject.transform.position.x > -1.88f)
 			{
-				if(gameObject.transform.position.x < 2.14)
+				if(gameObject.transform.position.x < 2.14f)
 				{
 					if(gameObject.transform.position.y > -0.89f)
 					{
