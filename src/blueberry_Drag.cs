@@ -47,7 +47,7 @@ public class blueberry_Drag : MonoBehaviour {
 		
 		// Behaviour is chosen by GameObject name, so these strings must match the scene object
 		// names exactly. Renaming an object in the scene silently turns off its branch.
-		if((transform.gameObject.transform).name=="SS-Bowl-Flour")
+		if(transform.name=="SS-Bowl-Flour")
 		{
 			// While a bowl is being dragged, its label and pointing hand are blanked. The Hand_BB
 			// prompt is shown pulsing instead.
@@ -87,7 +87,7 @@ public class blueberry_Drag : MonoBehaviour {
 			}
 		}
 		
-		if((transform.gameObject.transform).name=="SS-Bowl-sugar")
+		if(transform.name=="SS-Bowl-sugar")
 		{
 			GameObject.Find("sugar_text").GetComponent<tk2dSprite>().SetSprite("Empty_Obj");  
 			GameObject.Find("hand_S").GetComponent<tk2dSprite>().SetSprite("Empty_Obj"); 
@@ -111,7 +111,7 @@ public class blueberry_Drag : MonoBehaviour {
 				}
 			}
 		}
-		if((transform.gameObject.transform).name=="SS-Bowl-cinnamon")
+		if(transform.name=="SS-Bowl-cinnamon")
 		{
 			GameObject.Find("cinnamon-text").GetComponent<tk2dSprite>().SetSprite("Empty_Obj");
 			GameObject.Find("hand_C").GetComponent<tk2dSprite>().SetSprite("Empty_Obj");
@@ -139,7 +139,7 @@ public class blueberry_Drag : MonoBehaviour {
 		}
 		
 		
-		if((transform.gameObject.transform).name=="SS-Bowl-lemon")
+		if(transform.name=="SS-Bowl-lemon")
 		{
 			GameObject.Find("SS-Bowl-lemon").GetComponent<tk2dSprite>().SetSprite("small-bowl-without-shadow");
 			GameObject.Find("lemon_text").GetComponent<tk2dSprite>().SetSprite("Empty_Obj");
@@ -166,7 +166,7 @@ public class blueberry_Drag : MonoBehaviour {
 		}
 		
 		
-		if((transform.gameObject.transform).name=="AS-Bowl-blueberry")
+		if(transform.name=="AS-Bowl-blueberry")
 		{
 			GameObject.Find("AS-Bowl-blueberry").GetComponent<tk2dSprite>().SetSprite("apple-bowl-without-shadow");
 			GameObject.Find("blueberry_text").GetComponent<tk2dSprite>().SetSprite("Empty_Obj");	
@@ -195,7 +195,7 @@ public class blueberry_Drag : MonoBehaviour {
 			}
 		}
 		
-		if((transform.gameObject.transform).name=="AS-Bowl-mango")
+		if(transform.name=="AS-Bowl-mango")
 		{
 			GameObject.Find("AS-Bowl-mango").GetComponent<tk2dSprite>().SetSprite("apple-bowl-without-shadow");
 			GameObject.Find("mango_text").GetComponent<tk2dSprite>().SetSprite("Empty_Obj");	
@@ -222,7 +222,7 @@ public class blueberry_Drag : MonoBehaviour {
 			}
 		}
 		
-		if((transform.gameObject.transform).name=="AS-Bowl-strawberry")
+		if(transform.name=="AS-Bowl-strawberry")
 		{
 			GameObject.Find("AS-Bowl-strawberry").GetComponent<tk2dSprite>().SetSprite("apple-bowl-without-shadow");
 			GameObject.Find("strawberry_text").GetComponent<tk2dSprite>().SetSprite("Empty_Obj");	
@@ -249,7 +249,7 @@ public class blueberry_Drag : MonoBehaviour {
 			}
 		}
 		
-		if((transform.gameObject.transform).name=="AS-Bowl-cherryPie")
+		if(transform.name=="AS-Bowl-cherryPie")
 		{
 			GameObject.Find("AS-Bowl-cherryPie").GetComponent<tk2dSprite>().SetSprite("apple-bowl-without-shadow");
 			GameObject.Find("cherryPie_text").GetComponent<tk2dSprite>().SetSprite("Empty_Obj");
@@ -278,7 +278,7 @@ public class blueberry_Drag : MonoBehaviour {
 		
 		// The mixer uses this same script, but it never snaps or removes itself. It keeps working
 		// until it is destroyed once the fade is complete.
-		if((transform.gameObject.transform).name=="mixer_full")
+		if(transform.name=="mixer_full")
 		{
 			// Reset to the full sprite every frame, so the half sprite only shows while the mixer
 			// is inside the zone.
@@ -469,7 +469,7 @@ public class blueberry_Drag : MonoBehaviour {
 			ActionDownEvent();
 		
 		
-		if((transform.gameObject.transform).name=="SS-Bowl-Flour")
+		if(transform.name=="SS-Bowl-Flour")
 		{
 			// Pressing on a bowl shows its label and starts its hand hint pulsing, and hides the
 			// Hand_BB prompt. Dragging then swaps these back the other way.
@@ -481,7 +481,7 @@ public class blueberry_Drag : MonoBehaviour {
 			GameObject.Find("Hand_BB").GetComponent<tk2dSprite>().SetSprite("Empty_Obj");
 			GameObject.Find("SS-Bowl-Flour").GetComponent<tk2dSprite>().SetSprite("small-bowl-with-shadow");
 		}
-		else if((transform.gameObject.transform).name=="SS-Bowl-sugar")
+		else if(transform.name=="SS-Bowl-sugar")
 		{
 			GameObject.Find("sugar_text").GetComponent<tk2dSprite>().SetSprite("sugar-text");  
 			GameObject.Find("hand_S").GetComponent<tk2dSprite>().SetSprite("hand1"); 
@@ -491,7 +491,7 @@ public class blueberry_Drag : MonoBehaviour {
 			GameObject.Find("Hand_BB").GetComponent<tk2dSprite>().SetSprite("Empty_Obj");
 			GameObject.Find("SS-Bowl-sugar").GetComponent<tk2dSprite>().SetSprite("small-bowl-with-shadow");
 		}
-		else if((transform.gameObject.transform).name=="SS-Bowl-cinnamon")
+		else if(transform.name=="SS-Bowl-cinnamon")
 		{
 			GameObject.Find("cinnamon-text").GetComponent<tk2dSprite>().SetSprite("cinnamon-text");
 			GameObject.Find("hand_C").GetComponent<tk2dSprite>().SetSprite("hand1");
@@ -502,7 +502,7 @@ public class blueberry_Drag : MonoBehaviour {
 			GameObject.Find("SS-Bowl-cinnamon").GetComponent<tk2dSprite>().SetSprite("small-bowl-with-shadow");
 		}
 		
-		else if((transform.gameObject.transform).name=="SS-Bowl-lemon")
+		else if(transform.name=="SS-Bowl-lemon")
 		{
 			GameObject.Find("lemon_text").GetComponent<tk2dSprite>().SetSprite("lemon-juice-text");  
 			GameObject.Find("hand_L").GetComponent<tk2dSprite>().SetSprite("hand1"); 
@@ -513,7 +513,7 @@ public class blueberry_Drag : MonoBehaviour {
 			GameObject.Find("SS-Bowl-lemon").GetComponent<tk2dSprite>().SetSprite("small-bowl-with-shadow");
 		}
 		
-		else if((transform.gameObject.transform).name=="AS-Bowl-blueberry")
+		else if(transform.name=="AS-Bowl-blueberry")
 		{
 			GameObject.Find("blueberry_text").GetComponent<tk2dSprite>().SetSprite("text");  
 			GameObject.Find("hand_A").GetComponent<tk2dSprite>().SetSprite("hand1");  
@@ -523,7 +523,7 @@ public class blueberry_Drag : MonoBehaviour {
 			
 			GameObject.Find("AS-Bowl-blueberry").GetComponent<tk2dSprite>().SetSprite("apple-bowl-with-shadow");
 		}
-		else if((transform.gameObject.transform).name=="AS-Bowl-mango")
+		else if(transform.name=="AS-Bowl-mango")
 		{
 			GameObject.Find("mango_text").GetComponent<tk2dSprite>().SetSprite("text");  
 			GameObject.Find("hand_AM").GetComponent<tk2dSprite>().SetSprite("hand1"); 
@@ -533,7 +533,7 @@ public class blueberry_Drag : MonoBehaviour {
 			
 			GameObject.Find("AS-Bowl-mango").GetComponent<tk2dSprite>().SetSprite("apple-bowl-with-shadow");
 		}
-		else if((transform.gameObject.transform).name=="AS-Bowl-strawberry")
+		else if(transform.name=="AS-Bowl-strawberry")
 		{
 			GameObject.Find("strawberry_text").GetComponent<tk2dSprite>().SetSprite("text-strawberry");  
 			GameObject.Find("hand_AS").GetComponent<tk2dSprite>().SetSprite("hand1"); 
@@ -543,7 +543,7 @@ public class blueberry_Drag : MonoBehaviour {
 			
 			GameObject.Find("AS-Bowl-strawberry").GetComponent<tk2dSprite>().SetSprite("apple-bowl-with-shadow");
 		}
-		else if((transform.gameObject.transform).name=="AS-Bowl-cherryPie")
+		else if(transform.name=="AS-Bowl-cherryPie")
 		{
 			GameObject.Find("cherryPie_text").GetComponent<tk2dSprite>().SetSprite("cherry-text");  
 			GameObject.Find("hand_AC").GetComponent<tk2dSprite>().SetSprite("hand1"); 
@@ -580,7 +580,7 @@ public class blueberry_Drag : MonoBehaviour {
 		// moved back.
 		gameObject.transform.position = GameManager.Instance.Position;
 		
-		if((transform.gameObject.transform).name=="SS-Bowl-Flour")
+		if(transform.name=="SS-Bowl-Flour")
 		{
 			// Release restores the label, hand and shadowed bowl sprites that dragging had swapped
 			// out, so a put-back bowl looks as it did before the grab.
@@ -591,7 +591,7 @@ public class blueberry_Drag : MonoBehaviour {
 			GameObject.Find("SS-Bowl-Flour").GetComponent<tk2dSprite>().SetSprite("small-bowl-with-shadow");
 		}
 		
-		else if((transform.gameObject.transform).name=="SS-Bowl-sugar")
+		else if(transform.name=="SS-Bowl-sugar")
 		{
 			GameObject.Find("sugar_text").GetComponent<tk2dSprite>().SetSprite("sugar-text");  
 			GameObject.Find("hand_S").GetComponent<tk2dSprite>().SetSprite("hand1"); 
@@ -599,7 +599,7 @@ public class blueberry_Drag : MonoBehaviour {
 			GameObject.Find("Hand_BB").GetComponent<tk2dSprite>().SetSprite("Empty_Obj");
 			GameObject.Find("SS-Bowl-sugar").GetComponent<tk2dSprite>().SetSprite("small-bowl-with-shadow");
 		}
-		else if((transform.gameObject.transform).name=="SS-Bowl-cinnamon")
+		else if(transform.name=="SS-Bowl-cinnamon")
 		{
 			GameObject.Find("cinnamon-text").GetComponent<tk2dSprite>().SetSprite("cinnamon-text");  
 			GameObject.Find("hand_C").GetComponent<tk2dSprite>().SetSprite("hand1"); 
@@ -608,7 +608,7 @@ public class blueberry_Drag : MonoBehaviour {
 			GameObject.Find("SS-Bowl-cinnamon").GetComponent<tk2dSprite>().SetSprite("small-bowl-with-shadow");
 		}
 		
-		else if((transform.gameObject.transform).name=="SS-Bowl-lemon")
+		else if(transform.name=="SS-Bowl-lemon")
 		{
 			GameObject.Find("lemon_text").GetComponent<tk2dSprite>().SetSprite("lemon-juice-text");  
 			GameObject.Find("hand_L").GetComponent<tk2dSprite>().SetSprite("hand1"); 
@@ -617,7 +617,7 @@ public class blueberry_Drag : MonoBehaviour {
 			GameObject.Find("SS-Bowl-lemon").GetComponent<tk2dSprite>().SetSprite("small-bowl-with-shadow");
 		}
 		
-		else if((transform.gameObject.transform).name=="AS-Bowl-blueberry")
+		else if(transform.name=="AS-Bowl-blueberry")
 		{
 			GameObject.Find("blueberry_text").GetComponent<tk2dSprite>().SetSprite("text");  
 			GameObject.Find("hand_A").GetComponent<tk2dSprite>().SetSprite("hand1");  
@@ -627,7 +627,7 @@ public class blueberry_Drag : MonoBehaviour {
 			
 			GameObject.Find("AS-Bowl-blueberry").GetComponent<tk2dSprite>().SetSprite("apple-bowl-with-shadow");
 		}
-		else if((transform.gameObject.transform).name=="AS-Bowl-mango")
+		else if(transform.name=="AS-Bowl-mango")
 		{
 			GameObject.Find("mango_text").GetComponent<tk2dSprite>().SetSprite("text");  
 			GameObject.Find("hand_AM").GetComponent<tk2dSprite>().SetSprite("hand1"); 
@@ -637,7 +637,7 @@ public class blueberry_Drag : MonoBehaviour {
 			
 			GameObject.Find("AS-Bowl-mango").GetComponent<tk2dSprite>().SetSprite("apple-bowl-with-shadow");
 		}
-		else if((transform.gameObject.transform).name=="AS-Bowl-strawberry")
+		else if(transform.name=="AS-Bowl-strawberry")
 		{
 			GameObject.Find("strawberry_text").GetComponent<tk2dSprite>().SetSprite("text-strawberry");  
 			GameObject.Find("hand_AS").GetComponent<tk2dSprite>().SetSprite("hand1"); 
@@ -647,7 +647,7 @@ public class blueberry_Drag : MonoBehaviour {
 			
 			GameObject.Find("AS-Bowl-strawberry").GetComponent<tk2dSprite>().SetSprite("apple-bowl-with-shadow");
 		}
-		else if((transform.gameObject.transform).name=="AS-Bowl-cherryPie")
+		else if(transform.name=="AS-Bowl-cherryPie")
 		{
 			GameObject.Find("cherryPie_text").GetComponent<tk2dSprite>().SetSprite("cherry-text");  
 			GameObject.Find("hand_AC").GetComponent<tk2dSprite>().SetSprite("hand1"); 
