@@ -4,7 +4,7 @@ using UnityEngine;
 /// Plain C# singleton, created on first access. Its fields live in a static instance, so they keep
 /// their values across scene loads.
 /// </summary>
-public class GameManager // Singleton GameMAnager
+public class GameManager // Singleton GameManager
 {
     #region Instance
 
@@ -41,12 +41,12 @@ public class GameManager // Singleton GameMAnager
     public int time;
     public bool Is_Open;
 
-    public int cruist_checking =1;
+    public int crust_selection =1;
     public int Ring_Selection;
 
-    public int i_isT_Ing ;
-    public int i_isT_Ing1;
-    public bool b_isT_Ing;
-    public bool b_isT_Ing1;
+    public int syrup_selection ;
+    public int fruit_selection;
+    public bool b_isSyrupSelected;
+    public bool b_isFruitSelected;
     public bool oven_is;
 }

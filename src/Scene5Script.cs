@@ -15,7 +15,7 @@ public class Scene5Script : MonoBehaviour
 	void Start()
 	{    
 		Debug.Log("0");
-		GameObject.Find("crust").GetComponent<tk2dSprite>().SetSprite("crust" + GameManager.Instance.cruist_checking);
+		GameObject.Find("crust").GetComponent<tk2dSprite>().SetSprite("crust" + GameManager.Instance.crust_selection);
 		iTween.MoveTo(GameObject.Find("plate"), iTween.Hash("x", -1.590822f, "y", -1.590822f, "easetype", iTween.EaseType.easeInOutBounce));
 
 		GameObject.Find("calling_Obj").GetComponent<AudioSource>().Play();

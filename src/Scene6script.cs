@@ -51,8 +51,8 @@ public class Scene6script : MonoBehaviour {
 		}
 		
 		// Clears any earlier topping choice, so taps place nothing until a topping is picked.
-		GameManager.Instance.i_isT_Ing = 0;
-		GameManager.Instance.b_isT_Ing = false;
+		GameManager.Instance.syrup_selection = 0;
+		GameManager.Instance.b_isSyrupSelected = false;
 		panel[0].SetActive(false);
 	}
 	
@@ -68,8 +68,8 @@ public class Scene6script : MonoBehaviour {
 		iTween.ScaleTo (GameObject.Find ("hand"), iTween.Hash ("scale", new Vector3 (0.9f, 0.9f, 1.0f), "time", 0.5f,"easetype",iTween.EaseType.easeOutBack,
 		                                                        "looptype",iTween.LoopType.loop,"delay",0.5f));
 		
-		GameManager.Instance.i_isT_Ing = c_select;
-		GameManager.Instance.b_isT_Ing = true;
+		GameManager.Instance.syrup_selection = c_select;
+		GameManager.Instance.b_isSyrupSelected = true;
 	}
 	
 	public void Selection_of_ring (int click)
@@ -114,7 +114,7 @@ public class Scene6script : MonoBehaviour {
 					print ("React Start");
 					// A 3D collider must be hit within 100 units. Tapping a placed topping tagged
 					// Syrup does nothing.
-					if (Physics.Raycast(ray1,out hit,100.0f)&& GameManager.Instance.b_isT_Ing)
+					if (Physics.Raycast(ray1,out hit,100.0f)&& GameManager.Instance.b_isSyrupSelected)
 					{
 						if(hit.collider.transform.tag == "Syrup")
 						{
@@ -127,7 +127,7 @@ public class Scene6script : MonoBehaviour {
 						// Moves the hint hand off-screen once a topping is placed.
 						GameObject.Find("hand").transform.position = new Vector2(6f, 7f);
 						
-						GameObject NewObject_c = (GameObject)Instantiate(Srup_Item[GameManager.Instance.i_isT_Ing-1],Position2,Quaternion.identity);
+						GameObject NewObject_c = (GameObject)Instantiate(Srup_Item[GameManager.Instance.syrup_selection-1],Position2,Quaternion.identity);
 						// Parented to apple-pie, so toppings move and are destroyed with it.
 						NewObject_c.transform.SetParent(GameObject.Find("apple-pie").transform);
 						

@@ -15,16 +15,16 @@ public class Scene7_Script : MonoBehaviour {
   // Use this for initialization
   void Start () {
     // Reset so that toppings from an earlier step are not carried into this one.
-    GameManager.Instance.i_isT_Ing1 = 0;
-    GameManager.Instance.b_isT_Ing1 = false;
+    GameManager.Instance.fruit_selection = 0;
+    GameManager.Instance.b_isFruitSelected = false;
   }
 
   public void T_Ing_Select(int c_select){
     GameObject.Find("click_S").GetComponent<AudioSource>().Play();
     GameObject.Find("hand").transform.position = new Vector2(1.692272f,1.731486f);
     iTween.ScaleTo(GameObject.Find("hand"),iTween.Hash("scale",new Vector3(0.9f,0.9f,1f),"time",0.5f,"easetype",iTween.EaseType.easeOutBack,"looptype",iTween.LoopType.loop,"delay",0.5f));
-    GameManager.Instance.i_isT_Ing1 = c_select;
-    GameManager.Instance.b_isT_Ing1 = true;
+    GameManager.Instance.fruit_selection = c_select;
+    GameManager.Instance.b_isFruitSelected = true;
   }
 
   // Update is called once per frame
@@ -45,10 +45,10 @@ public class Scene7_Script : MonoBehaviour {
           if(ray.origin.y < 2.17f){
             // Selection is 1-based, and 0 means nothing picked yet, so taps do nothing until a
             // topping is chosen.
-            if(ray.origin.y > -1.46f && GameManager.Instance.i_isT_Ing1 > 0){
+            if(ray.origin.y > -1.46f && GameManager.Instance.fruit_selection > 0){
               // c_select must be between 1 and fruit_Item.Length; for example, 3 spawns
               // fruit_Item[2].
-              var e_Item = Instantiate(fruit_Item[GameManager.Instance.i_isT_Ing1 - 1],Position2,Quaternion.identity)as GameObject;
+              var e_Item = Instantiate(fruit_Item[GameManager.Instance.fruit_selection - 1],Position2,Quaternion.identity)as GameObject;
               e_Item.transform.SetParent(GameObject.Find ("apple-pie").transform);
               // Parks the hand at (6,7), outside the tap area, once a topping is placed.
               GameObject.Find("hand").transform.position = new Vector2(6,7);
@@ -56,7 +56,7 @@ public class Scene7_Script : MonoBehaviour {
 
               // This needs a 3D collider under the tap within 100 units; otherwise the topping is
               // still placed, but no sound plays and no next button appears.
-              if (Physics.Raycast(ray, out hit, 100.0f) && GameManager.Instance.b_isT_Ing1) {
+              if (Physics.Raycast(ray, out hit, 100.0f) && GameManager.Instance.b_isFruitSelected) {
                 if(hit.collider.transform.tag == "fruit" && hit.collider.transform.tag == "Syrup"){
                   Debug.Log("React 2");
                 }else{
