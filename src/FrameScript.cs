@@ -2,15 +2,15 @@ using UnityEngine;
 
 public class FrameScript : MonoBehaviour {
 
-	private bool b_isRotaion;
-	private float f_isRotaion;
+	private bool b_isRotation;
+	private float f_isRotation;
 	private bool b_isScaleUp;
 	private bool b_isScaleDown;
 	private float f_isScaling;
 
 	// Use this for initialization
 	void Start () {
-		f_isRotaion = 0f;
+		f_isRotation = 0f;
 		f_isScaling = 1f;
 	}
 
@@ -19,11 +19,11 @@ public class FrameScript : MonoBehaviour {
 	}
 
 	void RtBttn_Fun_Down(){
-		b_isRotaion = true;
+		b_isRotation = true;
 	}
 
 	void RtBttn_Fun_Up(){
-		b_isRotaion = false;
+		b_isRotation = false;
 	}
 
 	void ScBttn_Fun_Down(){
@@ -45,15 +45,15 @@ public class FrameScript : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-		if (b_isRotaion == true)
+		if (b_isRotation == true)
 		{
-			f_isRotaion = f_isRotaion + 0.5f;
-			GameObject.Find("Syrup_1").transform.localRotation = Quaternion.Euler (0,0,f_isRotaion);
+			f_isRotation = f_isRotation + 0.5f;
+			GameObject.Find("Syrup_1").transform.localRotation = Quaternion.Euler (0,0,f_isRotation);
 
 		}
 		else
 		{
-			b_isRotaion = false;
+			b_isRotation = false;
 		}
 
 		if (b_isScaleUp == true)

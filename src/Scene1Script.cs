@@ -16,15 +16,15 @@ public class Scene1Script : MonoBehaviour {
 	private bool dragging = false;
 	private int bttnDistance;
 	private int minButtonNum;
-	private int bttnLenght;
+	private int bttnLength;
 	public int StartButton = 1; 
 
 	// Use this for initialization
 	void Start () {
 		Destroy (GameObject.Find ("apple-pie"));
-		bttnLenght = bttn.Length;
-		distance = new float[bttnLenght];
-		distReposition = new float[bttnLenght];
+		bttnLength = bttn.Length;
+		distance = new float[bttnLength];
+		distReposition = new float[bttnLength];
 		
 		// Spacing is measured from the first two buttons, so at least two are needed and all are
 		// assumed equally spaced.
@@ -49,7 +49,7 @@ public class Scene1Script : MonoBehaviour {
 				float curX = bttn[i].GetComponent<RectTransform>().anchoredPosition.x;
 				float curY = bttn[i].GetComponent<RectTransform>().anchoredPosition.y;
 				
-				Vector2 newAnchoredPos = new Vector2(curX + (bttnLenght * bttnDistance), curY);
+				Vector2 newAnchoredPos = new Vector2(curX + (bttnLength * bttnDistance), curY);
 				bttn[i].GetComponent<RectTransform>().anchoredPosition = newAnchoredPos;          
 			}
 			
@@ -58,7 +58,7 @@ public class Scene1Script : MonoBehaviour {
 				float curX = bttn[i].GetComponent<RectTransform>().anchoredPosition.x;
 				float curY = bttn[i].GetComponent<RectTransform>().anchoredPosition.y;
 				
-				Vector2 newAnchoredPos = new Vector2(curX - (bttnLenght * bttnDistance), curY);
+				Vector2 newAnchoredPos = new Vector2(curX - (bttnLength * bttnDistance), curY);
 				bttn[i].GetComponent<RectTransform>().anchoredPosition = newAnchoredPos;           
 			}
 			

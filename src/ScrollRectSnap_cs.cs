@@ -18,12 +18,12 @@ public class ScrollRectSnap_cs : MonoBehaviour {
     private bool dragging = false;
     private int bttnDistance;
     private int minButtonNum;
-    private int bttnLenght;
+    private int bttnLength;
 
     void Start () {
-        bttnLenght = bttn.Length;
-        distance = new float[bttnLenght];
-        distReposition = new float[bttnLenght];
+        bttnLength = bttn.Length;
+        distance = new float[bttnLength];
+        distReposition = new float[bttnLength];
 
         // Needs at least two buttons. The spacing is taken from the first pair and is assumed to
         // be even.
@@ -46,7 +46,7 @@ public class ScrollRectSnap_cs : MonoBehaviour {
                 float curX = bttn[i].GetComponent<RectTransform>().anchoredPosition.x;
                 float curY = bttn[i].GetComponent<RectTransform>().anchoredPosition.y;
 
-                Vector2 newAnchoredPos = new Vector2(curX + (bttnLenght * bttnDistance), curY);
+                Vector2 newAnchoredPos = new Vector2(curX + (bttnLength * bttnDistance), curY);
                 bttn[i].GetComponent<RectTransform>().anchoredPosition = newAnchoredPos;
             }
 
@@ -54,7 +54,7 @@ public class ScrollRectSnap_cs : MonoBehaviour {
                 float curX = bttn[i].GetComponent<RectTransform>().anchoredPosition.x;
                 float curY = bttn[i].GetComponent<RectTransform>().anchoredPosition.y;
 
-                Vector2 newAnchoredPos = new Vector2(curX - (bttnLenght * bttnDistance), curY);
+                Vector2 newAnchoredPos = new Vector2(curX - (bttnLength * bttnDistance), curY);
                 bttn[i].GetComponent<RectTransform>().anchoredPosition = newAnchoredPos;
             }
         }
