@@ -17,7 +17,7 @@ public class Scene6script : MonoBehaviour {
 	
 	public GameObject[] panel;
 	
-	bool s, k;
+	bool b_isSyrupPlaced, k;
 	
 	
 	// Use this for initialization
@@ -133,9 +133,8 @@ public class Scene6script : MonoBehaviour {
 						
 						GameObject.Find ("next_btn").transform.position = new Vector2 ( 3.824189f,1.56f);
 						
-						// s records that at least one topping was placed. next() loads Scene7 only
-						// then.
-						s = true;
+						// At least one topping is placed, so next() may load Scene7.
+						b_isSyrupPlaced = true;
 						
 					}
 				}
@@ -154,7 +153,7 @@ public class Scene6script : MonoBehaviour {
 		// Parks the next button off-screen. Selection_of_ring and a new topping bring it back.
 		GameObject.Find ("next_btn").transform.position = new Vector2 (6f,1.56f);
 		
-		if(s == true)
+		if(b_isSyrupPlaced == true)
 		{
 			
 			Application.LoadLevel("Scene7");
