@@ -70,19 +70,17 @@ public class blueberryScene_script : MonoBehaviour
         // Every emptied bowl slides to the same off-screen point (-7.444, 0.11444), and the
         // tween's OnComplete brings in the next bowl. This chains the steps: flour, then fruit,
         // sugar, cinnamon, lemon, and last the mixer.
-        iTween.MoveTo(GameObject.Find("SS-Bowl-Flour"), iTween.Hash("x", -7.444, "y", 0.11444, "OnComplete", "selection_of_Bowling", "OnCompleteTarget", this.gameObject));
+        iTween.MoveTo(GameObject.Find("SS-Bowl-Flour"), iTween.Hash("x", -7.444, "y", 0.11444, "OnComplete", "Calling_FruitBowl", "OnCompleteTarget", this.gameObject));
     }
 
-    void selection_of_Bowling()
+    void Calling_FruitBowl()
     {
         // Selection_Of_MainMenu picks the fruit bowl: 2 blueberry, 3 cherry, 4 mango, 5
         // strawberry. With 1 or any other value no bowl is called, so the sequence stops after the
         // flour.
-        var n = GameManager.Instance.Selection_Of_MainMenu;
-
         GameObject.Find("calling_Obj").GetComponent<AudioSource>().Play();
 
-        switch (n)
+        switch (GameManager.Instance.Selection_Of_MainMenu)
         {
             case 1:
                 print("case 1");
@@ -143,7 +141,7 @@ public class blueberryScene_script : MonoBehaviour
         GameObject.Find("blueberry_particle").GetComponent<ParticleSystem>().Play();
 
         int x = 1;
-        for (int i = 1; i <= 18;)
+        for (int i = 1; i <= 18; i++)
         {
             // Each pass clears one source piece (b1..b18) and fills the matching mixing-bowl slot
             // bb1..bb18; 18 pieces at 0.7 s per group of three gives six pauses, about 4.2 s of
@@ -164,8 +162,6 @@ public class blueberryScene_script : MonoBehaviour
             {
                 yield return new WaitForSeconds(0.7f);
             }
-
-            i++;
         }
 
         GameObject.Find("blueberry_particle").GetComponent<ParticleSystem>().Stop();
@@ -211,7 +207,7 @@ public class blueberryScene_script : MonoBehaviour
         yield return new WaitForSeconds(0.2f);
         GameObject.Find("cherryPie_particle").GetComponent<ParticleSystem>().Play();
         GameObject.Find("Droping_S").GetComponent<AudioSource>().Play();
-        for (int i = 1; i <= 18;)
+        for (int i = 1; i <= 18; i++)
         {
             GameObject.Find("c" + i.ToString()).GetComponent<tk2dSprite>().SetSprite("Empty_Obj");
 
@@ -223,8 +219,6 @@ public class blueberryScene_script : MonoBehaviour
             {
                 yield return new WaitForSeconds(0.7f);
             }
-
-            i++;
         }
 
         GameObject.Find("cherryPie_particle").GetComponent<ParticleSystem>().Stop();
@@ -266,7 +260,7 @@ public class blueberryScene_script : MonoBehaviour
         yield return new WaitForSeconds(0.2f);
         GameObject.Find("mango_particle").GetComponent<ParticleSystem>().Play();
         GameObject.Find("Droping_S").GetComponent<AudioSource>().Play();
-        for (int i = 1; i <= 18;)
+        for (int i = 1; i <= 18; i++)
         {
             GameObject.Find("m" + i.ToString()).GetComponent<tk2dSprite>().SetSprite("Empty_Obj");
            
@@ -279,8 +273,6 @@ public class blueberryScene_script : MonoBehaviour
             {
                 yield return new WaitForSeconds(0.7f);
             }
-
-            i++;
         }
 
         GameObject.Find("mango_particle").GetComponent<ParticleSystem>().Stop();
@@ -323,7 +315,7 @@ public class blueberryScene_script : MonoBehaviour
         GameObject.Find("strawberry_particle").GetComponent<ParticleSystem>().Play();
         GameObject.Find("Droping_S").GetComponent<AudioSource>().Play();
         int x = 1;
-        for (int i = 1; i <= 18;)
+        for (int i = 1; i <= 18; i++)
         {
             GameObject.Find("s" + i.ToString()).GetComponent<tk2dSprite>().SetSprite("Empty_Obj");
 
@@ -340,8 +332,6 @@ public class blueberryScene_script : MonoBehaviour
             {
                 yield return new WaitForSeconds(0.7f);
             }
-
-            i++;
         }
 
         GameObject.Find("strawberry_particle").GetComponent<ParticleSystem>().Stop();
