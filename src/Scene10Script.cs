@@ -14,12 +14,12 @@ public class Scene10Script : MonoBehaviour {
 		if (GameManager.Instance.drink_selection <= 10) {
 			GameObject.Find("d1_glass").transform.localScale = new Vector2 (1f,1f);
 			GameObject.Find ("d1_glass").GetComponent<tk2dSprite> ().SetSprite ("glass");
-			GameObject.Find ("d1_juice").GetComponent<tk2dSprite>().SetSprite ("d" + GameManager.Instance.drink_selection +"");
+			GameObject.Find ("d1_juice").GetComponent<tk2dSprite>().SetSprite ("d" + GameManager.Instance.drink_selection);
 				}
 		
 		if (GameManager.Instance.drink_selection > 10) {
 			GameObject.Find ("d1_glass").transform.localScale = new Vector2 (.9f,.7f);
-			GameObject.Find ("d1_glass").GetComponent<tk2dSprite> ().SetSprite ("d" + GameManager.Instance.drink_selection+"");
+			GameObject.Find ("d1_glass").GetComponent<tk2dSprite> ().SetSprite ("d" + GameManager.Instance.drink_selection);
 			GameObject.Find ("d1_juice").GetComponent<tk2dSprite>().SetSprite ("d" + GameManager.Instance.drink_selection + "-1");
 				}
 	}

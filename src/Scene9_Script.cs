@@ -15,11 +15,11 @@ public class Scene9_Script : MonoBehaviour {
 		if(GameManager.Instance.drink_selection <= 10) {
 			GameObject.Find("d1_glass").transform.localScale = new Vector2(1f,1f);
 			GameObject.Find("d1_glass").GetComponent<tk2dSprite>().SetSprite("glass");
-	       	GameObject.Find("d1_juice").GetComponent<tk2dSprite>().SetSprite("d"+GameManager.Instance.drink_selection+"");
+	       	GameObject.Find("d1_juice").GetComponent<tk2dSprite>().SetSprite("d"+GameManager.Instance.drink_selection);
 		}
 		 if(GameManager.Instance.drink_selection > 10) {
 			GameObject.Find("d1_glass").transform.localScale = new Vector2(0.9f,0.7f);
-			GameObject.Find("d1_glass").GetComponent<tk2dSprite>().SetSprite("d"+GameManager.Instance.drink_selection+"");
+			GameObject.Find("d1_glass").GetComponent<tk2dSprite>().SetSprite("d"+GameManager.Instance.drink_selection);
 	      	GameObject.Find("d1_juice").GetComponent<tk2dSprite>().SetSprite("d"+GameManager.Instance.drink_selection+"-1");
 		}
 		

@@ -27,12 +27,12 @@ public class scene8_Script : MonoBehaviour
 		if (Click <= 10) {
 			GameObject.Find ("d1_glass").transform.localScale = new Vector2 (1, 1);
 			GameObject.Find ("d1_glass").GetComponent<tk2dSprite> ().SetSprite ("glass");
-			GameObject.Find ("d1_juice").GetComponent<tk2dSprite> ().SetSprite ("d" + Click + "");
+			GameObject.Find ("d1_juice").GetComponent<tk2dSprite> ().SetSprite ("d" + Click);
 		}
 		if (Click > 10) {
 			// Above 10 the glass is drawn at 0.9 by 0.7, and the lower branch sets it back to 1.
 			GameObject.Find ("d1_glass").transform.localScale = new Vector2 (0.9f, 0.7f);
-			GameObject.Find ("d1_glass").GetComponent<tk2dSprite> ().SetSprite ("d" + Click + "");
+			GameObject.Find ("d1_glass").GetComponent<tk2dSprite> ().SetSprite ("d" + Click);
 			GameObject.Find ("d1_juice").GetComponent<tk2dSprite> ().SetSprite ("d" + Click + "-1");
 		}
 		
