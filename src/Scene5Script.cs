@@ -84,7 +84,7 @@ IEnumerator Hand_Calling()
 		M_text.text = "00"+Mathf.CeilToInt(timer);
 	}
 	
-	#region COROUTNE
+	#region COROUTINE
 	IEnumerator Opening_oven()
 	{
 		GameObject.Find("ovenopen_S").GetComponent<AudioSource>().Play();
@@ -238,7 +238,7 @@ IEnumerator Hand_Calling()
 	#endregion
 	
 	//==================================== PAUSED FUN
-	#region USER-DEFPAUSED BUTTON
+	#region PAUSED BUTTON
 	
 	IEnumerator Home_Fun()
 	{
