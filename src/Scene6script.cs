@@ -127,9 +127,9 @@ public class Scene6script : MonoBehaviour {
 						// Moves the hint hand off-screen once a topping is placed.
 						GameObject.Find("hand").transform.position = new Vector2(6f, 7f);
 						
-						GameObject NewObject_c = (GameObject)Instantiate(Srup_Item[GameManager.Instance.syrup_selection-1],Position2,Quaternion.identity);
+						GameObject syrupItem = (GameObject)Instantiate(Srup_Item[GameManager.Instance.syrup_selection-1],Position2,Quaternion.identity);
 						// Parented to apple-pie, so toppings move and are destroyed with it.
-						NewObject_c.transform.SetParent(GameObject.Find("apple-pie").transform);
+						syrupItem.transform.SetParent(GameObject.Find("apple-pie").transform);
 						
 						GameObject.Find ("next_btn").transform.position = new Vector2 ( 3.824189f,1.56f);
 						

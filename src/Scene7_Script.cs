@@ -48,8 +48,8 @@ public class Scene7_Script : MonoBehaviour {
             if(ray.origin.y > -1.46f && GameManager.Instance.fruit_selection > 0){
               // c_select must be between 1 and fruit_Item.Length; for example, 3 spawns
               // fruit_Item[2].
-              var e_Item = Instantiate(fruit_Item[GameManager.Instance.fruit_selection - 1],Position2,Quaternion.identity)as GameObject;
-              e_Item.transform.SetParent(GameObject.Find ("apple-pie").transform);
+              var fruitItem = Instantiate(fruit_Item[GameManager.Instance.fruit_selection - 1],Position2,Quaternion.identity)as GameObject;
+              fruitItem.transform.SetParent(GameObject.Find ("apple-pie").transform);
               // Parks the hand at (6,7), outside the tap area, once a topping is placed.
               GameObject.Find("hand").transform.position = new Vector2(6,7);
               Debug.Log("React Start");
@@ -61,7 +61,7 @@ public class Scene7_Script : MonoBehaviour {
                   Debug.Log("React 2");
                 }else{
                   GameObject.Find("calling_Obj").GetComponent<AudioSource>().Play();
-                  e_Item.transform.SetParent(GameObject.Find ("apple-pie").transform);
+                  fruitItem.transform.SetParent(GameObject.Find ("apple-pie").transform);
                   GameObject.Find("next_btn").transform.position = new Vector2(3.824189f,1.48f);
                   Debug.Log("React 3");
                 }
