@@ -9,7 +9,7 @@ public class Scene6script : MonoBehaviour {
 	
 	public GameObject[] Srup_Item;
 	
-	Vector2 Position2;
+	Vector2 tapPosition;
 	
 	float mousex, mousey;
 	
@@ -97,24 +97,24 @@ public class Scene6script : MonoBehaviour {
 		
 		RaycastHit hit;
 		
-		Ray ray1 = Camera.main.ScreenPointToRay(Input.mousePosition);
+		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		
 		// The ray origin is used as the tap point in the world. This matches the tap only under an
 		// orthographic camera.
-		Position2= new Vector2(ray1.origin.x , ray1.origin.y);
+		tapPosition= new Vector2(ray.origin.x , ray.origin.y);
 		
 		if (Input.GetMouseButtonDown(0))
 		{
 			// Taps count only inside x -1.95 to 1.99 and y -1.46 to 2.17.
-			if(ray1.origin.x > -1.95f && ray1.origin.x < 1.99f)
+			if(ray.origin.x > -1.95f && ray.origin.x < 1.99f)
 			{
-				if (ray1.origin.y >  -1.46f && ray1.origin.y < 2.17f)
+				if (ray.origin.y >  -1.46f && ray.origin.y < 2.17f)
 				{
 					
 					print ("React Start");
 					// A 3D collider must be hit within 100 units. Tapping a placed topping tagged
 					// Syrup does nothing.
-					if (Physics.Raycast(ray1,out hit,100.0f)&& GameManager.Instance.b_isSyrupSelected)
+					if (Physics.Raycast(ray,out hit,100.0f)&& GameManager.Instance.b_isSyrupSelected)
 					{
 						if(hit.collider.transform.tag == "Syrup")
 						{
@@ -127,7 +127,7 @@ public class Scene6script : MonoBehaviour {
 						// Moves the hint hand off-screen once a topping is placed.
 						GameObject.Find("hand").transform.position = new Vector2(6f, 7f);
 						
-						GameObject syrupItem = (GameObject)Instantiate(Srup_Item[GameManager.Instance.syrup_selection-1],Position2,Quaternion.identity);
+						GameObject syrupItem = (GameObject)Instantiate(Srup_Item[GameManager.Instance.syrup_selection-1],tapPosition,Quaternion.identity);
 						// Parented to apple-pie, so toppings move and are destroyed with it.
 						syrupItem.transform.SetParent(GameObject.Find("apple-pie").transform);
 						

@@ -5,7 +5,7 @@ using UnityEngine;
 public class Scene7_Script : MonoBehaviour {
 
   public GameObject[] fruit_Item;
-  private Vector2 Position2;
+  private Vector2 tapPosition;
   private float mousex;
   private float mousey;
   private Vector2 mouseposition;
@@ -35,7 +35,7 @@ public class Scene7_Script : MonoBehaviour {
 
     RaycastHit hit;
     Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
-    Position2 = new Vector2(ray.origin.x, ray.origin.y);
+    tapPosition = new Vector2(ray.origin.x, ray.origin.y);
 
     if (Input.GetMouseButtonDown(0)) {
       // A tap counts only inside the pie's area: x between -1.95 and 1.99, y between -1.46 and
@@ -48,7 +48,7 @@ public class Scene7_Script : MonoBehaviour {
             if(ray.origin.y > -1.46f && GameManager.Instance.fruit_selection > 0){
               // c_select must be between 1 and fruit_Item.Length; for example, 3 spawns
               // fruit_Item[2].
-              var fruitItem = Instantiate(fruit_Item[GameManager.Instance.fruit_selection - 1],Position2,Quaternion.identity)as GameObject;
+              var fruitItem = Instantiate(fruit_Item[GameManager.Instance.fruit_selection - 1],tapPosition,Quaternion.identity)as GameObject;
               fruitItem.transform.SetParent(GameObject.Find ("apple-pie").transform);
               // Parks the hand at (6,7), outside the tap area, once a topping is placed.
               GameObject.Find("hand").transform.position = new Vector2(6,7);
