@@ -11,13 +11,9 @@ public class Scene6script : MonoBehaviour {
 	
 	Vector2 tapPosition;
 	
-	float mousex, mousey;
-	
-	Vector2 mouseposition;
-	
 	public GameObject[] panel;
 	
-	bool b_isSyrupPlaced, k;
+	bool b_isSyrupPlaced;
 	
 	
 	// Use this for initialization

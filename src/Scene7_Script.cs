@@ -6,9 +6,6 @@ public class Scene7_Script : MonoBehaviour {
 
   public GameObject[] fruit_Item;
   private Vector2 tapPosition;
-  private float mousex;
-  private float mousey;
-  private Vector2 mouseposition;
 
   public GameObject[] panel;
 
@@ -46,7 +43,7 @@ public class Scene7_Script : MonoBehaviour {
             // Selection is 1-based, and 0 means nothing picked yet, so taps do nothing until a
             // topping is chosen.
             if(ray.origin.y > -1.46f && GameManager.Instance.fruit_selection > 0){
-              // c_select must be between 1 and fruit_Item.Length; for example, 3 spawns
+              // fruit_selection must be between 1 and fruit_Item.Length; for example, 3 spawns
               // fruit_Item[2].
               var fruitItem = Instantiate(fruit_Item[GameManager.Instance.fruit_selection - 1],tapPosition,Quaternion.identity)as GameObject;
               fruitItem.transform.SetParent(GameObject.Find ("apple-pie").transform);
